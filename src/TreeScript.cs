@@ -29,7 +29,7 @@ public class TreeScript : MonoBehaviour
     {
         if(treesize == 3)
         {
-            Bark.transform.localScale = new Vector3(1f, 1f, 1f);
+            Bark.transform.localScale = Vector3.one;
             // Runs in Awake, so the dropped ring is gone before Start shows the first ring.
             TreeLevel.RemoveAt(TreeLevel.Count - 1);
             LastRound.SetActive(false);
