@@ -48,7 +48,7 @@ public class GameObject
     public void SendMessage(string method)
     {
         foreach (var script in scripts)
-            script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(script, null);
+            script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(script, null);
     }
 }
 
