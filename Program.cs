@@ -29,6 +29,6 @@ public static class Program
         var tree = Scene(args.Length > 0 ? int.Parse(args[0]) : 4);
         var shooter = MonoBehaviour.FindObjectOfType<Shooter>();
         tree.TreeLevel.ForEach(ring => tree.NextCirclef());
-        Console.WriteLine($"rings shown: {tree.TreeLevel.Count(ring => ring.activeSelf)}, obstacle shown: {tree.obj.activeSelf}, colour: {shooter.currentColor}, TreeToGrow scale: {tree.TreeToGrow.transform.localScale}, tree active: {tree.gameObject.activeSelf}, shooter active: {shooter.gameObject.activeSelf}, camera: {MonoBehaviour.FindObjectOfType<LevelScript>().CameraParent.position}");
+        Console.WriteLine($"rings shown: {tree.TreeLevel.Count(ring => ring.activeSelf)}, obstacle shown: {tree.obstacle.activeSelf}, colour: {shooter.currentColor}, TreeToGrow scale: {tree.TreeToGrow.transform.localScale}, tree active: {tree.gameObject.activeSelf}, shooter active: {shooter.gameObject.activeSelf}, camera: {MonoBehaviour.FindObjectOfType<LevelScript>().CameraParent.position}");
     }
 }

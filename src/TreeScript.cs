@@ -23,7 +23,7 @@ public class TreeScript : MonoBehaviour
 
     [Header("Number Of Round in tree")]
     public List<GameObject> TreeLevel = new List<GameObject>();
-    public GameObject obj;
+    public GameObject obstacle;
 
     void Awake()
     {
@@ -45,8 +45,8 @@ public class TreeScript : MonoBehaviour
         levelscript = transform.GetComponentInParent<LevelScript>();
         NextCirclef();
         // Assigned after the first NextCircle starts, which still works because that coroutine
-        // waits a second before it reads obj.
-        obj = transform.Find("Obstacle1").gameObject;
+        // waits a second before it reads obstacle.
+        obstacle = transform.Find("Obstacle1").gameObject;
     }
 
     void Update()
@@ -72,7 +72,7 @@ public class TreeScript : MonoBehaviour
             if(currentObject == TreeLevel.Count - 1)
             {
                 // The obstacle hides once the final ring appears.
-                obj.SetActive(false);
+                obstacle.SetActive(false);
             }
         }
         currentObject++;

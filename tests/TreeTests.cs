@@ -13,7 +13,7 @@ public class TreeTests
             tree.NextCirclef();
         }
         Assert.IsTrue(tree.TreeLevel[^1].activeSelf);
-        Assert.IsFalse(tree.obj.activeSelf);
+        Assert.IsFalse(tree.obstacle.activeSelf);
         tree.NextCirclef();
         Assert.IsFalse(tree.gameObject.activeSelf);
     }
